@@ -531,5 +531,98 @@ namespace GenericHIDDLLSimpleDemo
 		{
 		
 		}			
+
+		//Command codes of the reports sent to the demo board, in the first byte of each report.
+		private const byte CmdToggleLED = 0x80;
+		private const byte CmdReadPotentiometer = 0x81;
+		private const byte CmdReadTemperature = 0x82;
+		private const byte CmdReadButtons = 0x83;
+		private const byte CmdReadTime = 0x84;
+		private const byte CmdSetTime = 0x85;
+		private const byte CmdWriteLCD = 0x86;
+		private static readonly string[] DayNames = { "Sun.", "Mon.", "Tue.", "Wed.", "Thu.", "Fri.", "Sat." };
+
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new Form1());
+		}
+
+		private static byte[] Report(byte command, params byte[] data)
+		{
+			byte[] report = new byte[64];
+			report[0] = command;
+			data.CopyTo(report, 1);
+			return report;
+		}
+
+		private static bool Send(byte[] report)
+		{
+			return HIDClass.MCHPHIDClass.USBHIDWriteReport(report, report.Length);
+		}
+
+		//Sends a command and returns the board's answer, or null when there is none.
+		private static byte[] Request(byte command)
+		{
+			byte[] report = Report(command);
+			return Send(report) && HIDClass.MCHPHIDClass.USBHIDReadReport(report) ? report : null;
+		}
+
+		private void timer1_Tick(object sender, System.EventArgs e)
+		{
+			if (!HIDClass.MCHPHIDClass.USBHIDIsConnected())
+			{
+				labDeviceState.Text = "Disconnected";
+				return;
+			}
+			labDeviceState.Text = "Connected";
+
+			byte[] answer = Request(CmdReadPotentiometer);
+			if (answer != null)
+			{
+				ProPotentiometer.Value = answer[1];
+				ADUpdata.Checked = !ADUpdata.Checked;
+			}
+
+			answer = Request(CmdReadTemperature);
+			if (answer != null)
+				labTemperature.Text = ((short)(answer[1] << 8 | answer[2]) / 10.0).ToString("0.0") + "\u00B0C";
+
+			answer = Request(CmdReadButtons);
+			if (answer != null)
+			{
+				int buttons = answer[1] << 8 | answer[2];
+				groupButStatus.Text = "Button:0x" + buttons.ToString("X4");
+				RadioButton[] radioButs = { radioBut1, radioBut2, radioBut3, radioBut4, radioBut5, radioBut6, radioBut7, radioBut8,
+					radioBut9, radioBut10, radioBut11, radioBut12, radioBut13, radioBut14, radioBut15, radioBut16 };
+				for (int i = 0; i < radioButs.Length; i++)
+					radioButs[i].Checked = (buttons >> i & 1) != 0;
+			}
+
+			answer = Request(CmdReadTime);
+			if (answer != null)
+			{
+				labDate.Text = string.Format("{0:0000}/{1:00}/{2:00}", 2000 + answer[1], answer[2], answer[3]);
+				labTime.Text = string.Format("{0:00}:{1:00}:{2:00}", answer[4], answer[5], answer[6]);
+				labDay.Text = DayNames[answer[7]];
+			}
+		}
+
+		private void ToggleLED_btn_Click(object sender, System.EventArgs e)
+		{
+			Send(Report(CmdToggleLED));
+		}
+
+		private void butTimeSync_Click(object sender, System.EventArgs e)
+		{
+			DateTime now = DateTime.Now;
+			Send(Report(CmdSetTime, (byte)(now.Year - 2000), (byte)now.Month, (byte)now.Day,
+				(byte)now.Hour, (byte)now.Minute, (byte)now.Second, (byte)now.DayOfWeek));
+		}
+
+		private void butSendLCMString_Click(object sender, System.EventArgs e)
+		{
+			Send(Report(CmdWriteLCD, System.Text.Encoding.ASCII.GetBytes(LCMString1.Text.PadRight(16) + LCMString2.Text.PadRight(16))));
+		}
 	}
 }
