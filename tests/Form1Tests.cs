@@ -3,7 +3,6 @@ using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using GenericHIDDLLSimpleDemo;
 using Xunit;
 
 namespace GenericHIDDLLSimpleDemo.Tests

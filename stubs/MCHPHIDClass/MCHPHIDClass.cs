@@ -38,7 +38,6 @@ namespace HIDClass
 				return false;
 			answer = new byte[reportLength];
 			answer[0] = report[0];
-			DateTime clock = clockSetTo + (DateTime.Now - clockSetAt);
 			switch (report[0])
 			{
 				case 0x80:
@@ -59,6 +58,7 @@ namespace HIDClass
 					answer[2] = (byte)buttons;
 					break;
 				case 0x84:
+					DateTime clock = clockSetTo + (DateTime.Now - clockSetAt);
 					answer[1] = (byte)(clock.Year - 2000);
 					answer[2] = (byte)clock.Month;
 					answer[3] = (byte)clock.Day;
