@@ -227,7 +227,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut13.AutoCheck = false;
 			this.radioBut13.AutoSize = true;
-			this.radioBut13.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut13.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut13.Location = new System.Drawing.Point(6, 21);
 			this.radioBut13.Name = "radioBut13";
 			this.radioBut13.Size = new System.Drawing.Size(14, 13);
@@ -238,7 +238,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut4.AutoCheck = false;
 			this.radioBut4.AutoSize = true;
-			this.radioBut4.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut4.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut4.Location = new System.Drawing.Point(105, 84);
 			this.radioBut4.Name = "radioBut4";
 			this.radioBut4.Size = new System.Drawing.Size(14, 13);
@@ -249,7 +249,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut3.AutoCheck = false;
 			this.radioBut3.AutoSize = true;
-			this.radioBut3.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut3.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut3.Location = new System.Drawing.Point(72, 82);
 			this.radioBut3.Name = "radioBut3";
 			this.radioBut3.Size = new System.Drawing.Size(14, 13);
@@ -260,7 +260,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut2.AutoCheck = false;
 			this.radioBut2.AutoSize = true;
-			this.radioBut2.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut2.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut2.Location = new System.Drawing.Point(39, 84);
 			this.radioBut2.Name = "radioBut2";
 			this.radioBut2.Size = new System.Drawing.Size(14, 13);
@@ -271,7 +271,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut1.AutoCheck = false;
 			this.radioBut1.AutoSize = true;
-			this.radioBut1.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut1.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut1.Location = new System.Drawing.Point(6, 84);
 			this.radioBut1.Name = "radioBut1";
 			this.radioBut1.Size = new System.Drawing.Size(14, 13);
@@ -282,7 +282,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut8.AutoCheck = false;
 			this.radioBut8.AutoSize = true;
-			this.radioBut8.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut8.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut8.Location = new System.Drawing.Point(105, 63);
 			this.radioBut8.Name = "radioBut8";
 			this.radioBut8.Size = new System.Drawing.Size(14, 13);
@@ -293,7 +293,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut7.AutoCheck = false;
 			this.radioBut7.AutoSize = true;
-			this.radioBut7.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut7.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut7.Location = new System.Drawing.Point(72, 63);
 			this.radioBut7.Name = "radioBut7";
 			this.radioBut7.Size = new System.Drawing.Size(14, 13);
@@ -304,7 +304,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut6.AutoCheck = false;
 			this.radioBut6.AutoSize = true;
-			this.radioBut6.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut6.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut6.Location = new System.Drawing.Point(39, 61);
 			this.radioBut6.Name = "radioBut6";
 			this.radioBut6.Size = new System.Drawing.Size(14, 13);
@@ -315,7 +315,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut5.AutoCheck = false;
 			this.radioBut5.AutoSize = true;
-			this.radioBut5.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut5.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut5.Location = new System.Drawing.Point(6, 63);
 			this.radioBut5.Name = "radioBut5";
 			this.radioBut5.Size = new System.Drawing.Size(14, 13);
@@ -326,7 +326,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut12.AutoCheck = false;
 			this.radioBut12.AutoSize = true;
-			this.radioBut12.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut12.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut12.Location = new System.Drawing.Point(105, 42);
 			this.radioBut12.Name = "radioBut12";
 			this.radioBut12.Size = new System.Drawing.Size(14, 13);
@@ -337,7 +337,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut10.AutoCheck = false;
 			this.radioBut10.AutoSize = true;
-			this.radioBut10.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut10.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut10.Location = new System.Drawing.Point(39, 42);
 			this.radioBut10.Name = "radioBut10";
 			this.radioBut10.Size = new System.Drawing.Size(14, 13);
@@ -348,7 +348,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut11.AutoCheck = false;
 			this.radioBut11.AutoSize = true;
-			this.radioBut11.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut11.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut11.Location = new System.Drawing.Point(72, 42);
 			this.radioBut11.Name = "radioBut11";
 			this.radioBut11.Size = new System.Drawing.Size(14, 13);
@@ -359,7 +359,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut9.AutoCheck = false;
 			this.radioBut9.AutoSize = true;
-			this.radioBut9.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut9.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut9.Location = new System.Drawing.Point(6, 42);
 			this.radioBut9.Name = "radioBut9";
 			this.radioBut9.Size = new System.Drawing.Size(14, 13);
@@ -370,7 +370,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut16.AutoCheck = false;
 			this.radioBut16.AutoSize = true;
-			this.radioBut16.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut16.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut16.Location = new System.Drawing.Point(105, 21);
 			this.radioBut16.Name = "radioBut16";
 			this.radioBut16.Size = new System.Drawing.Size(14, 13);
@@ -381,7 +381,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut15.AutoCheck = false;
 			this.radioBut15.AutoSize = true;
-			this.radioBut15.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut15.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut15.Location = new System.Drawing.Point(72, 21);
 			this.radioBut15.Name = "radioBut15";
 			this.radioBut15.Size = new System.Drawing.Size(14, 13);
@@ -392,7 +392,7 @@ namespace GenericHIDDLLSimpleDemo
 			// 
 			this.radioBut14.AutoCheck = false;
 			this.radioBut14.AutoSize = true;
-			this.radioBut14.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.radioBut14.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
 			this.radioBut14.Location = new System.Drawing.Point(39, 21);
 			this.radioBut14.Name = "radioBut14";
 			this.radioBut14.Size = new System.Drawing.Size(14, 13);
